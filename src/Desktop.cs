@@ -13,6 +13,7 @@ namespace desktop
                 Console.WriteLine("Introduce jugada");
                 // At end of input this is null.
                 string jugada = Console.ReadLine();
+                if (jugada == null) break;
                 SendUDP("127.0.0.1", 41181, jugada);
             }
         }
@@ -24,9 +25,7 @@ namespace desktop
             IPAddress destinationIP = Dns.GetHostAddresses(hostNameOrAddress)[0];
             IPEndPoint endPoint = new IPEndPoint(destinationIP, destinationPort);
 
-            // ASCII encoding replaces each non-ASCII character with '?', so accented moves arrive
-            // altered.
-            byte[] datagram = Encoding.ASCII.GetBytes(data);
+            byte[] datagram = Encoding.UTF8.GetBytes(data);
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 
             socket.SendTo(datagram, endPoint);
